@@ -1,0 +1,38 @@
+using UnityEngine;
+using System.Collections;
+using Boo.Lang;
+
+[System.Serializable]
+public class Spinner : MonoBehaviour {
+	public int speed= 10;
+	public int started;
+	public float firingtime;
+	
+	public IEnumerator/*<WaitForSeconds>*/ Start () {
+		yield return new WaitForSeconds(2);
+		firingtime = (Time.time + 3);
+	}
+	
+	public void  Update () {
+		if(Time.time > firingtime && started < 1) {
+			firingtime = (Time.time + .5f);
+			started = 1;
+		}
+		if(Time.time > firingtime && started > 0) {
+			started = 0;
+			firingtime = (Time.time + 2.5f);
+		}
+		if(started > 0) {
+		move();
+		}
+	}
+	
+	public void  move () {
+		Vector3 forward = transform.TransformDirection(-Vector3.up);
+		forward.x = 0;
+		forward.z = 0;
+		forward.Normalize();
+		float swing = Mathf.Sin((Time.time * 5)) * 100;
+		transform.Rotate(forward * Time.deltaTime * swing);
+	}
+}

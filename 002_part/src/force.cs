@@ -1,0 +1,118 @@
+using System;
+using UnityEngine;
+[System.Serializable]
+[RequireComponent(typeof(ThirdPersonController))]
+public class force : MonoBehaviour {
+	public int pushPower;
+	public LayerMask pushLayers;
+	public Transform player;
+	public GameObject playersprite;
+	public float fullWidth;
+	public float firingtime;
+	public float angle;
+	private float thePower;
+	public GUITexture powerbar;
+	public bool increasing;
+	public Transform ball;
+	public bool shooting;
+	public bool firing;
+	public bool secondshot;
+	public float barSpeed;
+	public float alphabutton;
+	public Texture playerbuttonpressed;
+	public Texture playerbuttonunpressed;
+	public AudioClip ballhit;
+	private ThirdPersonController controller;
+	public force() {
+		pushPower = 4000;
+		// -1 sets every bit, so all layers are included.
+		pushLayers = (LayerMask)(-1);
+		fullWidth = 433;
+		barSpeed = 25;
+		alphabutton = 0.27f;
+	}
+	public virtual void Start() {
+		string tmpSprite = PlayerPrefs.GetString("playersprite");
+		if (!(String.IsNullOrEmpty(tmpSprite))) {
+			playerbuttonunpressed = (Texture)(UnityEngine.Object)Resources.Load(("player_" + tmpSprite + "_off"));
+			playerbuttonpressed = (Texture)(UnityEngine.Object)Resources.Load(("player_" + tmpSprite));
+			// Only when a sprite name is saved; otherwise the inspector textures stay.
+			playersprite.renderer.material.mainTexture = playerbuttonunpressed;
+		}
+		{
+			// Resets the bar to its empty look: y 2, height 430, matching the reset in Update.
+			int tmp = 2;
+			Rect tmp0_inset = powerbar.pixelInset;
+			tmp0_inset.y = tmp;
+			powerbar.pixelInset = tmp0_inset;
+		}
+		{
+			int tmp1 = 430;
+			Rect tmp1_inset = powerbar.pixelInset;
+			tmp1_inset.height = tmp1;
+			powerbar.pixelInset = tmp1_inset;
+		}
+		controller = (ThirdPersonController)GetComponent(typeof(ThirdPersonController));
+	}
+	public virtual void Update() {
+		// Constant true, so the check below means "secondshot is true".
+		bool increasing0 = true;
+		if (Input.GetButtonDown("Fire1") && !shooting) {
+			playersprite.renderer.material.mainTexture = playerbuttonpressed;
+		}
+		if (Input.GetButtonUp("Fire1") && !shooting) {
+			playersprite.renderer.material.mainTexture = playerbuttonunpressed;
+		}
+		// While not charging, every frame restores base values and the empty bar.
+		if (!increasing) {
+			pushPower = 8000;
+			thePower = 0;
+			angle = 0;
+			secondshot = false;
+			{
+				int tmp2 = 2;
+				Rect tmp3_inset = powerbar.pixelInset;
+				tmp3_inset.y = tmp2;
+				powerbar.pixelInset = tmp3_inset;
+			}
+			{
+				int tmp4 = 430;
+				Rect tmp5_inset = powerbar.pixelInset;
+				tmp5_inset.height = tmp4;
+				powerbar.pixelInset = tmp5_inset;
+			}
+		}
+		if (Input.GetButtonDown("Fire1") && !shooting) {
+			increasing = true;
+		}
+		if (increasing && !shooting) {
+			thePower = thePower + Time.deltaTime * barSpeed * 2;
+			// Overrides the line above, so power jumps straight to full: 433 × 50 gives pushPower
+			// 21650, well under the 200000 cap.
+			thePower = fullWidth;
+			pushPower = (int)Mathf.Clamp(thePower * 50, 0, 200000);
+			if (secondshot == increasing0) {
+				angle = 50;
+			}
+			Debug.Log(("thePower thePower :" + thePower));
+			{
+				float tmp6 = thePower - 2;
+				Rect tmp7_inset = powerbar.pixelInset;
+				tmp7_inset.y = tmp6;
+				powerbar.pixelInset = tmp7_inset;
+			}
+			{
+				// With thePower at 433 the bar gets y 431 and height 0.
+				float tmp8 = 433 - thePower;
+				Rect tmp9_inset = powerbar.pixelInset;
+				tmp9_inset.height = tmp8;
+				powerbar.pixelInset = tmp9_inset;
+			}
+		}
+		if (Input.GetButtonUp("Fire1") && !shooting) {
+			increasing = false;
+			// Release stops charging and stamps a time one second ahead.
+			firingtime = Time.time + 1;
+		}
+	}
+}
