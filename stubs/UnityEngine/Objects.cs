@@ -60,7 +60,8 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool keep;
+        internal bool keep, active = true;
+        readonly List<MonoBehaviour> asleep = new List<MonoBehaviour>();
         public string tag = "Untagged";
         public int layer;
         public Transform transform { get; }
@@ -79,6 +80,15 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>An inactive object is not found, run or drawn, and its components wake when it is activated.</summary>
+        public void SetActive(bool value)
+        {
+            active = value;
+            if (!value) return;
+            foreach (var b in asleep.ToArray()) EngineHost.Call(b, "Awake");
+            asleep.Clear();
+        }
+
         /// <summary>Adds the [RequireComponent] types first, then the component, then calls its Awake.</summary>
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
@@ -87,7 +97,11 @@ namespace UnityEngine
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
                 if (GetComponent(r.required) == null) AddComponent(r.required);
             var c = Attach((Component)Activator.CreateInstance(type));
-            if (c is MonoBehaviour b) EngineHost.Call(b, "Awake");
+            if (c is MonoBehaviour b)
+            {
+                if (active) EngineHost.Call(b, "Awake");
+                else asleep.Add(b);
+            }
             return c;
         }
 
@@ -100,8 +114,8 @@ namespace UnityEngine
             foreach (var c in components.ToArray()) EngineHost.Call(c, methodName, value);
         }
 
-        public static GameObject Find(string name) => EngineHost.objects.FirstOrDefault(o => o.name == name);
-        public static GameObject FindWithTag(string tag) => EngineHost.objects.FirstOrDefault(o => o.tag == tag);
+        public static GameObject Find(string name) => EngineHost.objects.FirstOrDefault(o => o.active && o.name == name);
+        public static GameObject FindWithTag(string tag) => EngineHost.objects.FirstOrDefault(o => o.active && o.tag == tag);
 
         public Rigidbody rigidbody => GetComponent<Rigidbody>();
         public Renderer renderer => GetComponent<Renderer>();
