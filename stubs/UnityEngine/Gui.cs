@@ -17,7 +17,7 @@ namespace UnityEngine
         public void Use() => type = EventType.Used;
     }
 
-    public enum TextAnchor { UpperLeft, MiddleCenter }
+    public enum TextAnchor { MiddleCenter }
 
     public class RectOffset
     {

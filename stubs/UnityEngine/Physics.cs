@@ -10,10 +10,9 @@ namespace UnityEngine
         public Vector3 velocity;
         public Vector3 angularVelocity;
         public bool isKinematic;
-        public float mass = 1;
 
-        /// <summary>A force in the body's own axes, applied over one 0.02 s physics step.</summary>
-        public void AddRelativeForce(Vector3 force) => velocity = velocity + transform.TransformDirection(force) * (0.02f / mass);
+        /// <summary>A force in the body's own axes, applied to a body of mass 1 over one 0.02 s physics step.</summary>
+        public void AddRelativeForce(Vector3 force) => velocity = velocity + transform.TransformDirection(force) * 0.02f;
     }
 
     /// <summary>A box of the given size round the object's position.</summary>

@@ -8,7 +8,7 @@ using System.Text.Json;
 
 namespace UnityEngine
 {
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Application
     {
@@ -58,7 +58,7 @@ namespace UnityEngine
         public static float timeScale = 1;
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved }
 
     public struct Touch
     {
@@ -143,7 +143,7 @@ namespace UnityEngine
         }
     }
 
-    public enum TouchScreenKeyboardType { Default, EmailAddress }
+    public enum TouchScreenKeyboardType { EmailAddress }
 
     /// <summary>No keyboard shows; each opening is logged.</summary>
     public class TouchScreenKeyboard
