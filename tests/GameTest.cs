@@ -30,11 +30,13 @@ public abstract class GameTest
     }
 
     /// <summary>A scene object with an AudioSource, as the game's objects have, and the component.</summary>
-    protected static T Add<T>(string name = "object", string tag = "Untagged") where T : Component
+    protected static T Add<T>(string name = "object", string tag = "Untagged") where T : Component => (T)Add(typeof(T), name, tag);
+
+    protected static Component Add(Type type, string name = "object", string tag = "Untagged")
     {
         var go = new GameObject(name) { tag = tag };
         go.AddComponent<AudioSource>();
-        return go.AddComponent<T>();
+        return go.AddComponent(type);
     }
 
     protected static globalvars Globals(int level = 1)

@@ -179,9 +179,7 @@ public class MenuTests : GameTest
     [InlineData(typeof(green), "green", 5)]
     public void J9_touching_a_shirt_saves_it_and_lights_it_alone(Type selector, string colour, int lit)
     {
-        var go = new GameObject("selector");
-        go.AddComponent<AudioSource>();
-        var c = go.AddComponent(selector);
+        var c = Add(selector, "selector");
         var shirts = Shirts(c);
         TouchArea(c);
         TouchAndFrame(10, 10);
@@ -275,9 +273,7 @@ public class MenuTests : GameTest
     [InlineData(typeof(TutorialOneNext), 1000, "tut2")]
     public void J13_tutorial_buttons_load_their_pages(Type page, float x, string scene)
     {
-        var go = new GameObject("page");
-        go.AddComponent<AudioSource>();
-        var c = go.AddComponent(page);
+        var c = Add(page, "page");
         if (page == typeof(TutorialOneNext)) Set(c, "level", "tut2");
         if (page == typeof(TutorialTwoBack)) Set(c, "levelback", "tut1");
         EngineHost.Frame();
