@@ -52,9 +52,7 @@ public class PlayTests : GameTest
         var b = BallScene();
         b.av.position = new Vector3(5, 30, 40);
         b.av.rigidbody.velocity = Vector3.one;
-        Hit(b, "blockshot3");
-        Assert.Equal(Vector3.zero, b.transform.position);
-        b.powergloveearned = true;
+        Hit(b, "blockshot5");
         Hit(b, "blockshot3");
         Assert.Equal((new Vector3(5, 30, 0), Vector3.zero, 20f), (b.transform.position, b.av.rigidbody.velocity, b.rigidbody.velocity.z));
         Assert.InRange(b.rigidbody.velocity.y, 15, 20);
@@ -72,6 +70,7 @@ public class PlayTests : GameTest
         EngineHost.Run(0.2f);
         Assert.Equal("endoflevel", Application.loadedLevelName);
         Assert.Single(EngineHost.Log, "PlayOneShot gameend");
+        Assert.DoesNotContain("PlayOneShot powerglovestart", EngineHost.Log);
     }
 
     [Fact]

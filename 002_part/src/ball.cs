@@ -126,16 +126,15 @@ public class ball : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Each collision runs as its own coroutine, so waits let later hits interleave. The else chain
-	/// binds to the inner if, so no tag is handled unless powergloveearned is true.
+	/// Each collision runs as its own coroutine, so waits let later hits interleave. The power-glove
+	/// wall counts only once powergloveearned is true; the other tags are always handled.
 	/// </summary>
 	public IEnumerator OnCollisionEnter (Collision hit) {
 		
 
 		
 		 //how to check if ball collided with wall
-		if(powergloveearned == true)
-		if(hit.gameObject.tag == "blockshot5"){//if powerglove activated hit a wall
+		if(powergloveearned == true && hit.gameObject.tag == "blockshot5"){//if powerglove activated hit a wall
 			yield return new WaitForSeconds(0.2f);
 
 			// powerglovetime holds an offset until now. A wall hit at 10.0 s reaches here at 10.2;
