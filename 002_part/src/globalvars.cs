@@ -129,9 +129,9 @@ public class globalvars : MonoBehaviour
                     yield break;
                 }
                 Debug.Log((object)download.text);
-                // The reply is saved as the id only when the text compares equal to its parsed
+                // The reply is saved as the id only when the text equals the text of its parsed
                 // integer.
-                if (RuntimeServices.EqualityOperator((object)download.text, (object)UnityBuiltins.parseInt(download.text)))
+                if (RuntimeServices.EqualityOperator((object)download.text, (object)UnityBuiltins.parseInt(download.text).ToString()))
                 {
                     PlayerPrefs.SetInt(
                         "user_id",

@@ -10,15 +10,15 @@ namespace Boo.Lang.Runtime
         /// <summary>UnityScript's + with a string on the left: concatenation.</summary>
         public static string op_Addition(string lhs, object rhs) => lhs + Convert.ToString(rhs, CultureInfo.InvariantCulture);
 
-        /// <summary>UnityScript's ==: numbers by value; a string against anything else by their texts.</summary>
+        /// <summary>UnityScript's ==: numbers by value; anything else by Equals, so a string never equals a number.</summary>
         public static bool EqualityOperator(object lhs, object rhs)
         {
-            if (lhs is string || rhs is string)
-                return Convert.ToString(lhs, CultureInfo.InvariantCulture) == Convert.ToString(rhs, CultureInfo.InvariantCulture);
-            if (lhs is IConvertible && rhs is IConvertible && !(lhs is bool) && !(rhs is bool))
+            if (IsNumber(lhs) && IsNumber(rhs))
                 return Convert.ToDouble(lhs) == Convert.ToDouble(rhs);
             return Equals(lhs, rhs);
         }
+
+        static bool IsNumber(object o) => o is sbyte or byte or short or ushort or int or uint or long or ulong or float or double or decimal;
 
         public static int UnboxInt32(object value) => Convert.ToInt32(value);
         public static bool UnboxBoolean(object value) => Convert.ToBoolean(value);
