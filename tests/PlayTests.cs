@@ -84,16 +84,22 @@ public class PlayTests : GameTest
         Hit(b, "ball");
         EngineHost.Run(2);
         Assert.Null(GameObject.Find("powerup1(Clone)"));
-        Hit(b, "blockshot5");
-        EngineHost.Run(1.25f);
+        void WallThenPlayer()
+        {
+            Hit(b, "blockshot5");
+            EngineHost.Run(1.25f);
+            b.rigidbody.velocity = Vector3.one;
+            Hit(b, "ball");
+        }
+        WallThenPlayer();
         Assert.Contains("PlayOneShot powerglovestart", EngineHost.Log);
-        b.rigidbody.velocity = Vector3.one;
-        Hit(b, "ball");
         Assert.Equal(Vector3.zero, b.rigidbody.velocity);
         EngineHost.Run(1.3f);
         Assert.Null(GameObject.Find("powerup1(Clone)"));
         EngineHost.Run(0.2f);
         Assert.Equal(new Vector3(1, 2, 3), GameObject.Find("powerup1(Clone)").transform.position);
+        WallThenPlayer();
+        Assert.Equal(Vector3.zero, b.rigidbody.velocity);
     }
 
     /// <summary>A goal whose fields are set before it wakes, as a scene sets them, and a player.</summary>

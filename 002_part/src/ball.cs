@@ -64,11 +64,13 @@ public class ball : MonoBehaviour
 	private int slowhitspeed = 25;
 	private int fasthitspeed = 350;
 	private int enemybouncespeed = 2500;
+	private float powergloveoffset;
 	
 	public IEnumerator Start ()
 	{
 		
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
+		powergloveoffset = powerglovetime;
 		
 		// An object named globalvars carrying a globalvars component must exist, or Start throws.
 		GameObject Globals = GameObject.Find("globalvars");
@@ -137,9 +139,9 @@ public class ball : MonoBehaviour
 		if(powergloveearned == true && hit.gameObject.tag == "blockshot5"){//if powerglove activated hit a wall
 			yield return new WaitForSeconds(0.2f);
 
-			// powerglovetime holds an offset until now. A wall hit at 10.0 s reaches here at 10.2;
-			// with an offset of 3 the target becomes 13.2.
-			powerglovetime = Time.timeSinceLevelLoad + powerglovetime;
+			// Start keeps the inspector's powerglovetime as the offset. A wall hit at 10.0 s reaches
+			// here at 10.2; with an offset of 3 the target becomes 13.2, on every hit.
+			powerglovetime = Time.timeSinceLevelLoad + powergloveoffset;
 			audio.PlayOneShot(powerglovestart);
 			yield return new WaitForSeconds(1);
 			audio.loop = true;
