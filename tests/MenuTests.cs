@@ -79,10 +79,27 @@ public class MenuTests : GameTest
     [InlineData("backbtn", 3, "main menu")]
     public void J5_level_select_touches_load_the_tutorial_a_level_or_the_main_menu(string tag, int level, string scene)
     {
-        Button3D(tag);
-        Add<touchlevelselect>().level = level;
+        LevelButton(Button3D(tag), level);
         TouchAndFrame(568, 320);
         Assert.Equal(scene, Application.loadedLevelName);
+    }
+
+    static void LevelButton(GameObject button, int level)
+    {
+        button.AddComponent<AudioSource>();
+        button.AddComponent<touchlevelselect>().level = level;
+    }
+
+    [Fact]
+    public void J5_of_several_level_buttons_only_the_tapped_one_loads_its_level()
+    {
+        var other = new GameObject("other") { tag = "levelselectbtn" };
+        other.transform.position = new Vector3(300, 0, 0);
+        other.AddComponent<Collider>().size = new Vector3(100, 100, 1);
+        LevelButton(other, 5);
+        LevelButton(Button3D("levelselectbtn"), 3);
+        TouchAndFrame(568, 320);
+        Assert.Equal("level3", Application.loadedLevelName);
     }
 
     static levelmenu Entry(int level)

@@ -28,9 +28,8 @@ public class touchlevelselect : MonoBehaviour {
 				Ray ray = Camera.main.ScreenPointToRay(t.position);
 				RaycastHit hit;
 				if(Physics.Raycast (ray, out hit)){
-					// The hit is matched by tag only, so every instance of this script reacts to a
-					// tap on any such button.
-					if(hit.transform.gameObject.tag == "levelselectbtn"){
+					// Each level button carries its own instance, so only the tapped one loads its level.
+					if(hit.transform == transform && hit.transform.gameObject.tag == "levelselectbtn"){
 						// Level 1 opens the tutorial scene; others open "level" plus the number,
 						// so 3 loads "level3".
 						if(level == 1){
