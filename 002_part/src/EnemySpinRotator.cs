@@ -10,7 +10,8 @@ public class EnemySpinRotator : MonoBehaviour {
 	}
 	public virtual System.Collections.IEnumerator Start() {
 		// Tags stagger enemies: enemy2 waits 2 s, enemy3 waits 5 s, others none, before the first
-		// 3 s delay.
+		// 3 s delay; no swing starts while they wait.
+		firingtime = float.MaxValue;
 		if (gameObject.tag == "enemy2") {
 			yield return new WaitForSeconds(2);
 		}

@@ -9,10 +9,11 @@ public class SpinRotator : MonoBehaviour {
 		speed = 10;
 	}
 	/// <summary>
-	/// Start runs as a coroutine, so firingtime stays 0 for the first 5 seconds and the first swing
-	/// begins about 8 seconds in.
+	/// Start runs as a coroutine: firingtime is out of reach for the first 5 seconds, and the first
+	/// swing begins about 8 seconds in.
 	/// </summary>
 	public virtual System.Collections.IEnumerator Start() {
+		firingtime = float.MaxValue;
 		yield return new WaitForSeconds(5);
 		firingtime = Time.time + 3;
 	}

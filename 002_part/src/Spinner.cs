@@ -9,6 +9,7 @@ public class Spinner : MonoBehaviour {
 	public float firingtime;
 	
 	public IEnumerator/*<WaitForSeconds>*/ Start () {
+		firingtime = float.MaxValue;
 		yield return new WaitForSeconds(2);
 		firingtime = (Time.time + 3);
 	}
