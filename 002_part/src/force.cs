@@ -26,7 +26,7 @@ public class force : MonoBehaviour {
 	public force() {
 		pushPower = 4000;
 		// -1 sets every bit, so all layers are included.
-		pushLayers = (LayerMask)(-1);
+		pushLayers = -1;
 		fullWidth = 433;
 		barSpeed = 25;
 		alphabutton = 0.27f;
@@ -34,8 +34,8 @@ public class force : MonoBehaviour {
 	public virtual void Start() {
 		string tmpSprite = PlayerPrefs.GetString("playersprite");
 		if (!(String.IsNullOrEmpty(tmpSprite))) {
-			playerbuttonunpressed = (Texture)(UnityEngine.Object)Resources.Load(("player_" + tmpSprite + "_off"));
-			playerbuttonpressed = (Texture)(UnityEngine.Object)Resources.Load(("player_" + tmpSprite));
+			playerbuttonunpressed = (Texture)Resources.Load(("player_" + tmpSprite + "_off"));
+			playerbuttonpressed = (Texture)Resources.Load(("player_" + tmpSprite));
 			// Only when a sprite name is saved; otherwise the inspector textures stay.
 			playersprite.renderer.material.mainTexture = playerbuttonunpressed;
 		}

@@ -68,7 +68,7 @@ public class globalvars : MonoBehaviour
         playerlives = 3;
         // The same 123 is written back on every level start in levelmenu, so change the two
         // together.
-        timer = (float)123;
+        timer = 123;
         current_level = 1;
         max_level = 1;
         firstrun = "http://game-scores.example/scoreboard/firstrun.php";
@@ -123,15 +123,15 @@ public class globalvars : MonoBehaviour
                 if (!String.IsNullOrEmpty(download.error))
                 {
                     Debug.Log(
-                        RuntimeServices.op_Addition(RuntimeServices.op_Addition("Error downloading: ", (object)download.error), (object)download.text));
+                        RuntimeServices.op_Addition(RuntimeServices.op_Addition("Error downloading: ", download.error), download.text));
                     // On an error nothing is saved, so user_id stays 0 and registration is retried
                     // on the next launch.
                     yield break;
                 }
-                Debug.Log((object)download.text);
+                Debug.Log(download.text);
                 // The reply is saved as the id only when the text equals the text of its parsed
                 // integer.
-                if (RuntimeServices.EqualityOperator((object)download.text, (object)UnityBuiltins.parseInt(download.text).ToString()))
+                if (RuntimeServices.EqualityOperator(download.text, UnityBuiltins.parseInt(download.text).ToString()))
                 {
                     PlayerPrefs.SetInt(
                         "user_id",

@@ -20,7 +20,7 @@ public class gotoregister : MonoBehaviour
     public virtual void OnGUI()
     {
         if (GUI.Button(
-            new Rect((float)(Screen.width / 2 - 275), (float)(Screen.height - 180), 549, 110),
+            new Rect(Screen.width / 2 - 275, Screen.height - 180, 549, 110),
             btnTexture,
             GUIStyle.none))
         {
@@ -30,7 +30,7 @@ public class gotoregister : MonoBehaviour
             Application.LoadLevel(level);
         }
         if (GUI.Button(
-            new Rect((float)(Screen.width / 2 - 88), (float)(Screen.height - 70), 176, 64),
+            new Rect(Screen.width / 2 - 88, Screen.height - 70, 176, 64),
             btnSkipTexture,
             GUIStyle.none))
         {

@@ -61,7 +61,7 @@ public class green : MonoBehaviour
         // from re-selecting every frame.
         if (Input.touchCount > 0)
             if (Input.GetTouch(0).phase == TouchPhase.Began)
-                if (guiTexture.HitTest((Vector3)Input.GetTouch(0).position))
+                if (guiTexture.HitTest(Input.GetTouch(0).position))
                 {
                     audio.PlayOneShot(click);
                     // Saving before swapping textures means the choice persists even if the scene

@@ -12,7 +12,7 @@ public class launch : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Start()
     {
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         Application.LoadLevel(level);
     }
 }

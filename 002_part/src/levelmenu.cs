@@ -39,7 +39,7 @@ public class levelmenu : MonoBehaviour
             // locked-level check. A tap on a locked level still changes current_level and plays
             // the sound, but loads nothing.
             audio.PlayOneShot(click);
-            ((globalvars)globl.GetComponent(typeof(globalvars))).setCurrent_level((object)level);
+            ((globalvars)globl.GetComponent(typeof(globalvars))).setCurrent_level(level);
             ((globalvars)globl.GetComponent(typeof(globalvars))).levelbeat = false;
             // The help and leaderboard flags take priority over the level number, in this order:
             // helpmain, then helplevel, then leaderboards.
@@ -65,10 +65,10 @@ public class levelmenu : MonoBehaviour
                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy1lives = 1;
                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy2lives = 1;
                         ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                         ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                         ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                         Application.LoadLevel("tut1");
                     }
                     else
@@ -87,10 +87,10 @@ public class levelmenu : MonoBehaviour
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).enemy2lives = 2;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).enemy3lives = 1;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                             }
                             if (level == 3)
                             {
@@ -99,10 +99,10 @@ public class levelmenu : MonoBehaviour
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).enemy3lives = 1;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).enemy4lives = 1;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                             }
                             if (level == 4)
                             {
@@ -111,10 +111,10 @@ public class levelmenu : MonoBehaviour
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).enemy3lives = 1;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).enemy4lives = 3;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                             }
                             // Levels 5, 9 and 13 load the "topit" scene instead of a numbered
                             // level, and each sits in an if/else. Every other level falls through
@@ -126,10 +126,10 @@ public class levelmenu : MonoBehaviour
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).enemy3lives = 1;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).enemy4lives = 3;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                 ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                 // After this load, the later checks for levels 6 to 16 are skipped
                                 // because they are all in the else branch.
                                 Application.LoadLevel("topit");
@@ -147,10 +147,10 @@ public class levelmenu : MonoBehaviour
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).enemy4lives = 3;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).enemy5lives = 2;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                    ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                    ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                    ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                    ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                 }
                                 if (level == 7)
                                 {
@@ -160,10 +160,10 @@ public class levelmenu : MonoBehaviour
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).enemy4lives = 3;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).enemy5lives = 3;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                    ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                    ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                    ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                    ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                 }
                                 if (level == 8)
                                 {
@@ -174,10 +174,10 @@ public class levelmenu : MonoBehaviour
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).enemy5lives = 3;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).enemy6lives = 3;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                    ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                    ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                    ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                    ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                 }
                                 if (level == 9)
                                 {
@@ -185,10 +185,10 @@ public class levelmenu : MonoBehaviour
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).enemy2lives = 2;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).enemy3lives = 4;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                    ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                    ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                     ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                    ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                    ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                     // Level 9 ends here, and levels 10 to 16 are handled in the
                                     // else branch below.
                                     Application.LoadLevel("topit");
@@ -202,10 +202,10 @@ public class levelmenu : MonoBehaviour
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy3lives = 3;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy4lives = 4;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                     }
                                     if (level == 11)
                                     {
@@ -215,10 +215,10 @@ public class levelmenu : MonoBehaviour
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy4lives = 3;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy5lives = 4;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                     }
                                     if (level == 12)
                                     {
@@ -229,20 +229,20 @@ public class levelmenu : MonoBehaviour
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy5lives = 4;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy6lives = 6;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                     }
                                     if (level == 13)
                                     {
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy1lives = 6;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).enemy2lives = 6;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                        ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                         ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                        ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                         // Level 13 ends here. Every other unlocked level from 2 up
                                         // ends at the numbered load below.
                                         Application.LoadLevel("topit");
@@ -256,10 +256,10 @@ public class levelmenu : MonoBehaviour
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).enemy3lives = 4;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).enemy4lives = 6;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                            ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                            ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                            ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                            ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                         }
                                         if (level == 15)
                                         {
@@ -270,10 +270,10 @@ public class levelmenu : MonoBehaviour
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).enemy5lives = 6;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).enemy6lives = 6;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                            ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                            ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                            ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                            ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                         }
                                         if (level == 16)
                                         {
@@ -285,16 +285,16 @@ public class levelmenu : MonoBehaviour
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).enemy6lives = 6;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).enemy7lives = 6;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).currentscore = 0;
-                                            ((globalvars)globl.GetComponent(typeof(globalvars))).timer = (float)123;
+                                            ((globalvars)globl.GetComponent(typeof(globalvars))).timer = 123;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).powerglove = false;
                                             ((globalvars)globl.GetComponent(typeof(globalvars))).playerlives = 3;
-                                            ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = (float)0;
+                                            ((globalvars)globl.GetComponent(typeof(globalvars))).powerglovestarttime = 0;
                                         }
                                         // The scene name is "level" followed by the number with no
                                         // space; level 7, for example, loads "level7". An unlocked
                                         // level above 16 loads its numbered scene with the
                                         // previous run's stats, since no block above resets them.
-                                        Application.LoadLevel(RuntimeServices.op_Addition("level", (object)level));
+                                        Application.LoadLevel(RuntimeServices.op_Addition("level", level));
                                     }
                                 }
                             }
