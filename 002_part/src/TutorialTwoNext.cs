@@ -15,8 +15,6 @@ public class TutorialTwoNext : MonoBehaviour
 	
 		void OnGUI()
 	{
-		bool trueval = true;
-		
 	if(GUI.Button(new Rect(Screen.width - 165, Screen.height-95,115, 65),btnTexture, GUIStyle.none))
 		{
 		audio.PlayOneShot(click);			
@@ -25,12 +23,12 @@ public class TutorialTwoNext : MonoBehaviour
 		if (levelforward == "level1")
 		{
 			GameObject Globals = GameObject.Find("globalvars");
-			if (Globals.GetComponent<globalvars>().helpmain == trueval)
+			if (Globals.GetComponent<globalvars>().helpmain)
 			{
 			Globals.GetComponent<globalvars>().helpmain = false;
 			Application.LoadLevel("main menu");
 			}
-			else if (Globals.GetComponent<globalvars>().helplevel == trueval)
+			else if (Globals.GetComponent<globalvars>().helplevel)
 			{
 			Globals.GetComponent<globalvars>().helplevel = false;
 			Application.LoadLevel("level select");

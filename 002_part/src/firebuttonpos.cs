@@ -17,13 +17,11 @@ public class firebuttonpos : MonoBehaviour {
 				// The near clip plane distance keeps the point in front of the camera; only x and
 				// z are used, so the button moves in a flat plane.
 				Vector3 nPos = Camera.main.ScreenToWorldPoint(new Vector3(nTouch.position.x, nTouch.position.y, Camera.main.nearClipPlane));
-				float xpos = nPos.x;
 				Vector3 localPos = transform.localPosition;
-				localPos.x = xpos;
+				localPos.x = nPos.x;
 				transform.localPosition = localPos;
-				float zpos = nPos.z;
 				localPos = transform.localPosition;
-				localPos.z = zpos;
+				localPos.z = nPos.z;
 				transform.localPosition = localPos;
 				// Clamps use world position while the touch sets localPosition; they only agree
 				// when the parent has no offset, rotation or scale. Bounds: x from -438 to 447, z

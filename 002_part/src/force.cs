@@ -41,22 +41,18 @@ public class force : MonoBehaviour {
 		}
 		{
 			// Resets the bar to its empty look: y 2, height 430, matching the reset in Update.
-			int tmp = 2;
-			Rect tmp0_inset = powerbar.pixelInset;
-			tmp0_inset.y = tmp;
-			powerbar.pixelInset = tmp0_inset;
+			Rect inset = powerbar.pixelInset;
+			inset.y = 2;
+			powerbar.pixelInset = inset;
 		}
 		{
-			int tmp1 = 430;
-			Rect tmp1_inset = powerbar.pixelInset;
-			tmp1_inset.height = tmp1;
-			powerbar.pixelInset = tmp1_inset;
+			Rect inset = powerbar.pixelInset;
+			inset.height = 430;
+			powerbar.pixelInset = inset;
 		}
 		controller = (ThirdPersonController)GetComponent(typeof(ThirdPersonController));
 	}
 	public virtual void Update() {
-		// Constant true, so the check below means "secondshot is true".
-		bool increasing0 = true;
 		if (Input.GetButtonDown("Fire1") && !shooting) {
 			playersprite.renderer.material.mainTexture = playerbuttonpressed;
 		}
@@ -70,16 +66,14 @@ public class force : MonoBehaviour {
 			angle = 0;
 			secondshot = false;
 			{
-				int tmp2 = 2;
-				Rect tmp3_inset = powerbar.pixelInset;
-				tmp3_inset.y = tmp2;
-				powerbar.pixelInset = tmp3_inset;
+				Rect inset = powerbar.pixelInset;
+				inset.y = 2;
+				powerbar.pixelInset = inset;
 			}
 			{
-				int tmp4 = 430;
-				Rect tmp5_inset = powerbar.pixelInset;
-				tmp5_inset.height = tmp4;
-				powerbar.pixelInset = tmp5_inset;
+				Rect inset = powerbar.pixelInset;
+				inset.height = 430;
+				powerbar.pixelInset = inset;
 			}
 		}
 		if (Input.GetButtonDown("Fire1") && !shooting) {
@@ -91,22 +85,20 @@ public class force : MonoBehaviour {
 			// 21650, well under the 200000 cap.
 			thePower = fullWidth;
 			pushPower = (int)Mathf.Clamp(thePower * 50, 0, 200000);
-			if (secondshot == increasing0) {
+			if (secondshot) {
 				angle = 50;
 			}
 			Debug.Log(("thePower thePower :" + thePower));
 			{
-				float tmp6 = thePower - 2;
-				Rect tmp7_inset = powerbar.pixelInset;
-				tmp7_inset.y = tmp6;
-				powerbar.pixelInset = tmp7_inset;
+				Rect inset = powerbar.pixelInset;
+				inset.y = thePower - 2;
+				powerbar.pixelInset = inset;
 			}
 			{
 				// With thePower at 433 the bar gets y 431 and height 0.
-				float tmp8 = 433 - thePower;
-				Rect tmp9_inset = powerbar.pixelInset;
-				tmp9_inset.height = tmp8;
-				powerbar.pixelInset = tmp9_inset;
+				Rect inset = powerbar.pixelInset;
+				inset.height = 433 - thePower;
+				powerbar.pixelInset = inset;
 			}
 		}
 		if (Input.GetButtonUp("Fire1") && !shooting) {

@@ -29,7 +29,6 @@ public class levelmenu : MonoBehaviour
     /// </summary>
     public virtual void OnMouseUp()
     {
-        bool x = true;
         GameObject globl = GameObject.Find("globalvars");
         // Taps that end a swipe are ignored, so scrolling the menu never starts anything. Nothing
         // below runs, including the click sound.
@@ -43,14 +42,14 @@ public class levelmenu : MonoBehaviour
             ((globalvars)globl.GetComponent(typeof(globalvars))).levelbeat = false;
             // The help and leaderboard flags take priority over the level number, in this order:
             // helpmain, then helplevel, then leaderboards.
-            if (helpmain == x)
+            if (helpmain)
             {
                 ((globalvars)globl.GetComponent(typeof(globalvars))).helpmain = true;
                 Application.LoadLevel("tut1");
             }
             else
             {
-                if (helplevel == x)
+                if (helplevel)
                 {
                     ((globalvars)globl.GetComponent(typeof(globalvars))).helplevel = true;
                     Application.LoadLevel("tut1");
@@ -58,7 +57,7 @@ public class levelmenu : MonoBehaviour
                 else
                 {
                     // The leaderboard opens in the external browser, and no scene is loaded.
-                    if (leaderboards == x)
+                    if (leaderboards)
                         Application.OpenURL("http://www.game-scores.example/#scoreboard");
                     else if (level == 1)
                     {
