@@ -47,7 +47,7 @@ public class EnemySpinRotator : MonoBehaviour {
 		rotateDirection.x = 0;
 		rotateDirection.z = 0;
 		rotateDirection.Normalize();
-		float speed = Mathf.Sin(Time.time * 5) * 100;
-		transform.Rotate(rotateDirection * Time.deltaTime * speed);
+		float swing = Mathf.Sin(Time.time * 5) * 100;
+		transform.Rotate(rotateDirection * Time.deltaTime * swing);
 	}
 }

@@ -39,7 +39,7 @@ public class SpinRotator : MonoBehaviour {
 		rotateDirection.Normalize();
 		// Speed swings between -100 and 100 at 5 rad/s, so the object rocks back and forth instead
 		// of spinning one way.
-		float speed = Mathf.Sin(Time.time * 5) * 100;
-		transform.Rotate(rotateDirection * Time.deltaTime * speed);
+		float swing = Mathf.Sin(Time.time * 5) * 100;
+		transform.Rotate(rotateDirection * Time.deltaTime * swing);
 	}
 }

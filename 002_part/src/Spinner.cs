@@ -29,11 +29,11 @@ public class Spinner : MonoBehaviour {
 	}
 	
 	public void  move () {
-		Vector3 forward = transform.TransformDirection(-Vector3.up);
-		forward.x = 0;
-		forward.z = 0;
-		forward.Normalize();
+		Vector3 rotateDirection = transform.TransformDirection(-Vector3.up);
+		rotateDirection.x = 0;
+		rotateDirection.z = 0;
+		rotateDirection.Normalize();
 		float swing = Mathf.Sin((Time.time * 5)) * 100;
-		transform.Rotate(forward * Time.deltaTime * swing);
+		transform.Rotate(rotateDirection * Time.deltaTime * swing);
 	}
 }

@@ -19,8 +19,8 @@ public class boundary : MonoBehaviour {
 	
 	public void OnCollisionEnter(Collision hit) {
 		if(hit.gameObject.tag == "ball") {
-			GameObject go1 = GameObject.FindWithTag ("Player");
-			if(((force)go1.GetComponent(typeof(force))).shooting) {
+			GameObject player = GameObject.FindWithTag ("Player");
+			if(((force)player.GetComponent(typeof(force))).shooting) {
 				if(lives > 0){
 					lives -= 1;	
 					guilives.text = ("Lives : " + lives);

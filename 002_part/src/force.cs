@@ -32,10 +32,10 @@ public class force : MonoBehaviour {
 		alphabutton = 0.27f;
 	}
 	public virtual void Start() {
-		string tmpSprite = PlayerPrefs.GetString("playersprite");
-		if (!(String.IsNullOrEmpty(tmpSprite))) {
-			playerbuttonunpressed = (Texture)Resources.Load(("player_" + tmpSprite + "_off"));
-			playerbuttonpressed = (Texture)Resources.Load(("player_" + tmpSprite));
+		string sprite = PlayerPrefs.GetString("playersprite");
+		if (!(String.IsNullOrEmpty(sprite))) {
+			playerbuttonunpressed = (Texture)Resources.Load(("player_" + sprite + "_off"));
+			playerbuttonpressed = (Texture)Resources.Load(("player_" + sprite));
 			// Only when a sprite name is saved; otherwise the inspector textures stay.
 			playersprite.renderer.material.mainTexture = playerbuttonunpressed;
 		}

@@ -16,13 +16,13 @@ public class playermove : MonoBehaviour {
 		GameObject globals = GameObject.Find("globalvars");//get the script globalvars
 		//checks to see if the time is still under 120 as 120 is the end of the game
 		if(globals.GetComponent<globalvars>().timer < 120){
-			Vector3 forward = transform.TransformDirection(-Vector3.up); //get the verticle value
-			forward.x = 0;//trying to put the x = 0 so where i tracks downwards it never tracks on a side ways motion
-			forward.z = 0;//trying to put the z = 0 so where i tracks downwards it never tracks on a side ways motion
-			forward.Normalize(); // sets the forward vector to a magnitude of one
+			Vector3 rotateDirection = transform.TransformDirection(-Vector3.up); //get the verticle value
+			rotateDirection.x = 0;//trying to put the x = 0 so where i tracks downwards it never tracks on a side ways motion
+			rotateDirection.z = 0;//trying to put the z = 0 so where i tracks downwards it never tracks on a side ways motion
+			rotateDirection.Normalize(); // sets the rotateDirection vector to a magnitude of one
 			// A tilt of 0.5 on x gives 150 degrees per second of turning.
-			float temp1 = speed * Input.acceleration.x;//works out the speed that is to be applyed
-			transform.Rotate (forward * Time.deltaTime * temp1);//works out the speed and direction of the veiw and the character
+			float turnSpeed = speed * Input.acceleration.x;//works out the speed that is to be applyed
+			transform.Rotate (rotateDirection * Time.deltaTime * turnSpeed);//works out the speed and direction of the veiw and the character
 		}
 	}
 }
