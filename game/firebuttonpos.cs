@@ -19,8 +19,6 @@ public class firebuttonpos : MonoBehaviour {
 				Vector3 nPos = Camera.main.ScreenToWorldPoint(new Vector3(nTouch.position.x, nTouch.position.y, Camera.main.nearClipPlane));
 				Vector3 localPos = transform.localPosition;
 				localPos.x = nPos.x;
-				transform.localPosition = localPos;
-				localPos = transform.localPosition;
 				localPos.z = nPos.z;
 				transform.localPosition = localPos;
 				// Clamps use world position while the touch sets localPosition; they only agree

@@ -39,17 +39,11 @@ public class force : MonoBehaviour {
 			// Only when a sprite name is saved; otherwise the inspector textures stay.
 			playersprite.renderer.material.mainTexture = playerbuttonunpressed;
 		}
-		{
-			// Resets the bar to its empty look: y 2, height 430, matching the reset in Update.
-			Rect inset = powerbar.pixelInset;
-			inset.y = 2;
-			powerbar.pixelInset = inset;
-		}
-		{
-			Rect inset = powerbar.pixelInset;
-			inset.height = 430;
-			powerbar.pixelInset = inset;
-		}
+		// Resets the bar to its empty look: y 2, height 430, matching the reset in Update.
+		Rect inset = powerbar.pixelInset;
+		inset.y = 2;
+		inset.height = 430;
+		powerbar.pixelInset = inset;
 		controller = (ThirdPersonController)GetComponent(typeof(ThirdPersonController));
 	}
 	public virtual void Update() {
@@ -65,16 +59,10 @@ public class force : MonoBehaviour {
 			thePower = 0;
 			angle = 0;
 			secondshot = false;
-			{
-				Rect inset = powerbar.pixelInset;
-				inset.y = 2;
-				powerbar.pixelInset = inset;
-			}
-			{
-				Rect inset = powerbar.pixelInset;
-				inset.height = 430;
-				powerbar.pixelInset = inset;
-			}
+			Rect inset = powerbar.pixelInset;
+			inset.y = 2;
+			inset.height = 430;
+			powerbar.pixelInset = inset;
 		}
 		if (Input.GetButtonDown("Fire1") && !shooting) {
 			increasing = true;
@@ -89,17 +77,11 @@ public class force : MonoBehaviour {
 				angle = 50;
 			}
 			Debug.Log(("thePower thePower :" + thePower));
-			{
-				Rect inset = powerbar.pixelInset;
-				inset.y = thePower - 2;
-				powerbar.pixelInset = inset;
-			}
-			{
-				// With thePower at 433 the bar gets y 431 and height 0.
-				Rect inset = powerbar.pixelInset;
-				inset.height = 433 - thePower;
-				powerbar.pixelInset = inset;
-			}
+			// With thePower at 433 the bar gets y 431 and height 0.
+			Rect inset = powerbar.pixelInset;
+			inset.y = thePower - 2;
+			inset.height = 433 - thePower;
+			powerbar.pixelInset = inset;
 		}
 		if (Input.GetButtonUp("Fire1") && !shooting) {
 			increasing = false;
